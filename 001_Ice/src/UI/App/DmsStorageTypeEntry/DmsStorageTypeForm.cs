@@ -8,8 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Ice.Common;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
-using Ice.Lib.FormFunctions;
-using Ice.Lib.BusinessControls;
 
 using Ice.Lib;
 using Ice.Proxy.BO;
@@ -931,6 +929,8 @@ namespace Ice.UI.App.DmsStorageTypeEntry
         [STAThread]
 		public static void Main()
 		{
+			// The host's part: a session, then the entry's launch, which builds the transaction and this form.
+			Application.Run(new Ice.Lib.App.Launch().Start(new Ice.Core.Session("MAIN")));
 		}
 		#endregion
 		

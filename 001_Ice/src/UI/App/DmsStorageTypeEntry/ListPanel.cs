@@ -10,10 +10,7 @@ using System.Drawing;
 
 using Ice.Lib;
 using Ice.Lib.Framework;
-using Ice.Lib.ExceptionHandler;
-using Ice.Lib.Customization;
 using Ice.Lib.Searches;
-using Ice.UI.FormFunctions;
 
 //Application Dependencies
 

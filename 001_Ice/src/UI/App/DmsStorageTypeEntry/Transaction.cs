@@ -12,7 +12,6 @@ using Ice.Lib.Attachments.GoogleDrive;
 using Ice.Lib.Attachments.DropboxStorage;
 using Ice.Lib.Adapters;
 using Ice.Lib.BOReader;
-using Ice.Lib.ExtendedProps;
 using Ice.Lib.Framework;
 using Ice.UI.App.DmsStorageTypeEntry.Resources;
 using Ice.Lib.Searches;
@@ -20,7 +19,6 @@ using Ice.Lib.ServerDialogs;
 using System.Linq;
 
 using Brironix.Security.Cryptography;
-using Brironix.ServiceModel.Utilities;
 
 namespace Ice.UI.App.DmsStorageTypeEntry
 {

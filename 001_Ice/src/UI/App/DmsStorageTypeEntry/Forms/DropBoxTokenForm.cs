@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Ice.Lib.Framework;
-using Ice.Lib.Attachments.Dropbox;
 
 namespace Ice.UI.App.DmsStorageTypeEntry.Forms
 {

@@ -123,7 +123,7 @@ namespace Ice.Tool
 
         private IEnumerable<string> GetDefaultSourceFiles()
         {
-            var objPath = Path.Combine(ProjectDirectory, "obj") + "\\";
+            var objPath = Path.Combine(ProjectDirectory, "obj") + Path.DirectorySeparatorChar;
             return Directory.EnumerateFiles(ProjectDirectory, "*.cs", SearchOption.AllDirectories)
                 .Where(sourceFile => !sourceFile.StartsWith(objPath))
                 .Select(sourceFile => sourceFile.Substring(ProjectDirectory.Length + 1));
@@ -171,6 +171,7 @@ namespace Ice.Tool
         {
             string ResolveFilePath()
             {
+                path = path.Replace('\\', Path.DirectorySeparatorChar);
                 path = Path.IsPathRooted(path) ? path : Path.Combine(ProjectDirectory, path);
                 return Path.GetFullPath(path);
             }

@@ -16,9 +16,6 @@ namespace Ice.Tool
             dotNetCompiler.WaitForExit();
             outputFile = new FileInfo(outputFileName);
 
-            // Known issue: When creating a tool to run with .NET 5, this class requires the .NET 3.1 SDK to be installed.
-            // The logic to compile a project calls dotnet in a new process. .NET 3.1 must be installed to reference the
-            // tool to be built.
             return
             (
                 Success: dotNetCompiler.ExitCode >= 0 && outputFile.Exists && outputFileTimestampUtc != outputFile.LastWriteTimeUtc,
@@ -49,7 +46,7 @@ namespace Ice.Tool
 
         private static string BuildDotNetArguments(string projectPath)
         {
-            return $"build \"{projectPath}\" --configuration Release --framework net5.0 --force";
+            return $"build \"{projectPath}\" --configuration Release --force";
         }
     }
 }

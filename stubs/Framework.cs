@@ -453,7 +453,7 @@ namespace Ice.Lib.Framework
         public EpiBaseForm(EpiTransaction iTrans)
         {
             oTrans = iTrans;
-            iTrans.EpiBaseForm = this;
+            if (iTrans.EpiBaseForm == null) iTrans.EpiBaseForm = this;
         }
 
         public string EpiGuid { get; set; }
@@ -502,7 +502,7 @@ namespace Ice.Lib.Framework
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (oTrans == null) return;
+            if (oTrans == null || oTrans.EpiBaseForm != this) return;
             oTrans.TransactionLoad();
             MainToolManager?.Build();
             SetDisplay();

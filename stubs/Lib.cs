@@ -130,7 +130,7 @@ namespace Ice.Lib.ServerDialogs
 
         public FolderDialog(Ice.Core.Session session, SpecialFolder folder)
         {
-            dialog.SelectedPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Ice", folder.ToString(), session.CompanyID);
+            dialog.SelectedPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Ice", folder.ToString(), session.CompanyID);
             Directory.CreateDirectory(dialog.SelectedPath);
         }
 

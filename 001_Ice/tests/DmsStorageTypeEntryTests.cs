@@ -122,7 +122,7 @@ namespace Ice.Tests
             Assert.DoesNotContain(Find<ComboBox>(other, "cboStorageTypeNew").Items.Cast<DataRowView>(), r => (short)r["StorageType"] == 5);
 
             form.ToolClick("DeleteTool");
-            Assert.Equal(0, Open("LIFE").Trans.View.dataView.Count);
+            Assert.Empty(Open("LIFE").Trans.View.dataView);
         }
 
         [Fact]

@@ -115,8 +115,18 @@ namespace Ice.Lib.Framework
         internal readonly HashSet<string> DisabledBindings = new HashSet<string>();
         internal string KeyBinding;
         internal event Action Refreshed;
+        private DataView rows;
 
-        public DataView dataView { get; set; }
+        /// <summary>A change to a column of the current row shows at once in the bound controls.</summary>
+        public DataView dataView
+        {
+            get => rows;
+            set
+            {
+                rows = value;
+                rows.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex == Row) Refreshed?.Invoke(); };
+            }
+        }
         public int Row { get; set; } = -1;
         public bool HasRow => dataView != null && Row >= 0 && Row < dataView.Count;
         public event Ice.Lib.Framework.EpiViewNotification EpiViewNotification;
@@ -727,15 +737,15 @@ namespace Ice.Lib.Framework
         public void Attach(EpiTransaction trans, EpiDataView view, string column)
         {
             DataMember = "";
-            DataSource = view.dataView;
-            DataBindingComplete += (s, e) =>
+            // The layout's columns are made first, in VisiblePosition order; binding adds the table's other columns after them.
+            foreach (var settings in DisplayLayout.Bands.SelectMany(b => b.Columns).Where(c => view.dataView.Table.Columns.Contains(c.Key)).OrderBy(c => c.Header.VisiblePosition))
             {
-                foreach (var settings in DisplayLayout.Bands.SelectMany(b => b.Columns).Where(c => Columns.Contains(c.Key)))
-                {
-                    Columns[settings.Key].Visible = !settings.Hidden;
-                    Columns[settings.Key].DisplayIndex = Math.Min(settings.Header.VisiblePosition, Columns.Count - 1);
-                }
-            };
+                var gridColumn = view.dataView.Table.Columns[settings.Key].DataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                gridColumn.Name = gridColumn.DataPropertyName = gridColumn.HeaderText = settings.Key;
+                gridColumn.Visible = !settings.Hidden;
+                Columns.Add(gridColumn);
+            }
+            DataSource = view.dataView;
             CellFormatting += (s, e) =>
             {
                 var settings = DisplayLayout.Bands.SelectMany(b => b.Columns).FirstOrDefault(c => c.Key == Columns[e.ColumnIndex].Name);

@@ -238,7 +238,7 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             var shared = Tools.Exists(instance.Key) ? Tools[instance.Key] : instance;
             if (shared is ControlContainerTool) return null;
-            var text = shared.SharedProps.Caption ?? instance.Key.Replace("MenuTool", "").Replace("Menu", "").Replace("Tool", "");
+            var text = shared.SharedProps.Caption ?? System.Text.RegularExpressions.Regex.Replace(instance.Key, "(MenuTool|Menu|Tool)$", "");
             ToolStripItem item;
             if (shared is PopupMenuTool popup)
             {

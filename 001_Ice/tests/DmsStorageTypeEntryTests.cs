@@ -118,6 +118,9 @@ namespace Ice.Tests
             Assert.Equal("DocStar ECM", Row(reader)["StorageTypeDesc"]);
             Assert.Equal("https://docs.example/ice", Row(reader)["BaseURI"]);
             Assert.False(Find<Control>(other, "cboStorageType").Enabled);
+            var list = (DataGridView)other.Controls.Find("grdList", true).Single();
+            Assert.Equal(new[] { "CompanyDefaultStorage", "StorageTypeEnabled", "StorageType", "BaseURI" }, list.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Where(c => c.Visible).Select(c => c.Name).Take(4));
+            Assert.DoesNotContain(list.Columns.Cast<DataGridViewColumn>(), c => c.Visible && (c.Name == "UserPwd" || c.Name == "CredentialToken"));
             other.ToolClick("NewTool");
             Assert.DoesNotContain(Find<ComboBox>(other, "cboStorageTypeNew").Items.Cast<DataRowView>(), r => (short)r["StorageType"] == 5);
 
@@ -291,6 +294,7 @@ namespace Ice.Tests
             Press(form, "btnBaseURI");
             var companyData = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Ice", "CompanyData", "FILES");
             Assert.Equal(companyData, Row(trans)["BaseURI"]);
+            Assert.Equal(companyData, Find<TextBox>(form, "txtBaseUri").Text);
 
             Assert.Empty(messages);
 

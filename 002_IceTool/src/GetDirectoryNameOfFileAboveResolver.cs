@@ -22,7 +22,7 @@ namespace Ice.Tool
                 return (false, null);
             }
             var searchPath = path.Substring(resolverStartSequence.Length, resolverEndSequenceIndex - resolverStartSequence.Length).Trim();
-            var resolvedPath = path.Substring(resolverEndSequenceIndex + resolverEndSequence.Length).Trim();
+            var resolvedPath = path.Substring(resolverEndSequenceIndex + resolverEndSequence.Length).Trim().Replace('\\', Path.DirectorySeparatorChar);
 
             var ancestorPath = FindAncestorPath(projectDirectory, searchPath);
             return (true, ancestorPath != null ? Path.GetDirectoryName(ancestorPath) + resolvedPath : resolvedPath);

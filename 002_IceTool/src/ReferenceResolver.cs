@@ -25,7 +25,7 @@ namespace Ice.Tool
 
         private string ResolveReferenceWithHintPath(string include, string hintPath)
         {
-            var referencePath = Path.GetFullPath(Path.Combine(ProjectDirectory, hintPath));
+            var referencePath = Path.GetFullPath(Path.Combine(ProjectDirectory, hintPath.Replace('\\', Path.DirectorySeparatorChar)));
             if(!File.Exists(referencePath))
             {
                 return ResolveReferenceWithoutHintPath(include);

@@ -126,12 +126,12 @@ namespace Ice.Tool.Tests
         public void ReferencesResolveFromHintPathsAndAncestors()
         {
             var project = WriteProject(
-                "<PropertyGroup><AssemblyOriginatorKeyFile>$([MSBuild]::GetDirectoryNameOfFileAbove($(MSBuildThisFileDirectory), Sample.csproj))/key.snk</AssemblyOriginatorKeyFile></PropertyGroup>" +
-                "<ItemGroup><Reference Include=\"Lib, Version=1.0.0.0\"><HintPath>libs/Lib.dll</HintPath></Reference><Reference Include=\"Other\"><HintPath>missing/Other.dll</HintPath></Reference></ItemGroup>");
+                "<PropertyGroup><AssemblyOriginatorKeyFile>$([MSBuild]::GetDirectoryNameOfFileAbove($(MSBuildThisFileDirectory), Sample.csproj))\\key.snk</AssemblyOriginatorKeyFile></PropertyGroup>" +
+                "<ItemGroup><Reference Include=\"Lib, Version=1.0.0.0\"><HintPath>libs\\Lib.dll</HintPath></Reference><Reference Include=\"Other\"><HintPath>missing\\Other.dll</HintPath></Reference></ItemGroup>");
             var libs = Directory.CreateDirectory(Path.Combine(project.ProjectDirectory, "libs")).FullName;
             File.WriteAllText(Path.Combine(libs, "Lib.dll"), string.Empty);
 
-            Assert.Equal(project.ProjectDirectory + "/key.snk", project.ResolveAssemblyOriginatorKeyFile());
+            Assert.Equal(Path.Combine(project.ProjectDirectory, "key.snk"), project.ResolveAssemblyOriginatorKeyFile());
             Assert.Throws<ArgumentException>(() => project.ResolveReferences().ToList());
 
             File.WriteAllText(Path.Combine(libs, "Other.dll"), string.Empty);

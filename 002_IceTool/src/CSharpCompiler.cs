@@ -12,6 +12,8 @@ namespace Ice.Tool
 {
     public class CSharpCompiler
     {
+        public List<string> DefinedConstants { get; } = new List<string>();
+
         public List<string> EntityFrameworkResources { get; } = new List<string>();
 
         public string AssemblyName { get; set; }
@@ -73,6 +75,7 @@ namespace Ice.Tool
 
             compiler.StrongNameKeyFile = shouldSignAssembly ? project.ResolveAssemblyOriginatorKeyFile() : null;
             compiler.SourceFiles.AddRange(project.ResolveSourceFiles());
+            compiler.DefinedConstants.AddRange(project.ResolveDefinedConstants());
             compiler.References.Add(typeof(object).Assembly.Location);
             compiler.References.Add(project.ResolveReference("netstandard", null));
             compiler.References.AddRange(project.ResolveReferences());
@@ -112,7 +115,7 @@ namespace Ice.Tool
 
         private IEnumerable<SyntaxTree> BuildSyntaxTrees()
         {
-            return SourceFiles.Select(sourceFile => CSharpSyntaxTree.ParseText(SourceText.From(File.ReadAllText(sourceFile)), path: sourceFile));
+            return SourceFiles.Select(sourceFile => CSharpSyntaxTree.ParseText(SourceText.From(File.ReadAllText(sourceFile)), CSharpParseOptions.Default.WithPreprocessorSymbols(DefinedConstants), sourceFile));
         }
 
         private Stream BuildWin32Resources(Compilation compilation)

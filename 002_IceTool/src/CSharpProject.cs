@@ -53,6 +53,15 @@ namespace Ice.Tool
             return string.IsNullOrWhiteSpace(assemblyOriginatorKeyFile?.Value) ? null : ResolvePath(assemblyOriginatorKeyFile.Value);
         }
 
+        public IEnumerable<string> ResolveDefinedConstants()
+        {
+            var projectConstants = EnumerateGroupElements("PropertyGroup", "DefineConstants")
+                .SelectMany(defineConstantsElement => defineConstantsElement.Value.Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                .Select(constant => constant.Trim())
+                .Where(constant => constant.Length > 0 && !constant.StartsWith("$("));
+            return (DefinedConstants ?? Enumerable.Empty<string>()).Concat(projectConstants);
+        }
+
         public IEnumerable<string> ResolveEntityDeploys()
         {
             return EnumerateGroupElements("ItemGroup", "EntityDeploy").Select(entityDeployElement => ResolvePath(entityDeployElement.Attribute("Include")?.Value));
@@ -61,7 +70,7 @@ namespace Ice.Tool
         public string ResolveOutputPath()
         {
             var outputPathElement = EnumerateGroupElements("PropertyGroup", "OutputPath").FirstOrDefault();
-            return ResolvePath(outputPathElement?.Value ?? $"bin\\Release\\");
+            return ResolvePath(outputPathElement?.Value ?? $"bin\\{Configuration}\\");
         }
 
         public string ResolveReference(string include, string hintPath)

@@ -18,7 +18,7 @@ namespace Ice.Tool
 
             return
             (
-                Success: dotNetCompiler.ExitCode >= 0 && outputFile.Exists && outputFileTimestampUtc != outputFile.LastWriteTimeUtc,
+                Success: dotNetCompiler.ExitCode == 0 && outputFile.Exists && outputFileTimestampUtc != outputFile.LastWriteTimeUtc,
                 OutputFileName: outputFileName,
                 Output: output
             );

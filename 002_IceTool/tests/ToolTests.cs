@@ -47,7 +47,11 @@ namespace Ice.Tool.Tests
         [Fact]
         public void ExampleCompilesWithEntityResources()
         {
-            var project = new CSharpProject(Path.Combine(CopyExample(), "Example.csproj"));
+            var directory = CopyExample();
+            var projectFileName = Path.Combine(directory, "Example.csproj");
+            File.WriteAllText(projectFileName, File.ReadAllText(projectFileName).Replace("<AssemblyName>", "<DefineConstants>$(DefineConstants);EDMX</DefineConstants><AssemblyName>"));
+            File.WriteAllText(Path.Combine(directory, "Flags.cs"), "namespace Ice.Example { public static class Flags {\n#if EDMX && SIGN\npublic const string Value = \"both\";\n#endif\n} }");
+            var project = new CSharpProject(projectFileName) { DefinedConstants = new[] { "SIGN" } };
             var compiler = CSharpCompiler.FromProject(project);
             Directory.CreateDirectory(compiler.OutputPath);
 
@@ -61,6 +65,7 @@ namespace Ice.Tool.Tests
                 Assert.Contains("ExampleModelStoreContainer", reader.ReadToEnd());
             }
             Assert.Equal("Hello, Ice", assembly.GetType("Ice.Example.Hello").GetMethod("Greet").Invoke(null, new object[] { "Ice" }));
+            Assert.Equal("both", assembly.GetType("Ice.Example.Flags").GetField("Value").GetValue(null));
         }
 
         [Fact]

@@ -135,8 +135,9 @@ namespace Ice.UI.App.DmsStorageTypeEntry
             {
                 result = BOReaderHandler.GetCodeDescListCached(base.CoreSession, systemCode, tableName, fieldName);
             }
-            catch
+            catch (Exception ex)
             {
+                EpiMessageBox.Show(ex.Message);
             }
             return result;
         }
@@ -699,7 +700,7 @@ namespace Ice.UI.App.DmsStorageTypeEntry
         }
         private void ImportGoogleAccountKey()
         {
-            OpenFileDialog open = new OpenFileDialog();
+            using OpenFileDialog open = new OpenFileDialog();
             open.Title = Strings.ImportGoogleKey;
             open.Filter = "json files (*.json)|*.json|All files (*.*)|*.*";
             open.FilterIndex = 2;
@@ -719,7 +720,7 @@ namespace Ice.UI.App.DmsStorageTypeEntry
 
         private void ImportDropBoxKey()
         {
-            Forms.DropBoxTokenForm dropBoxTokenForm = new Forms.DropBoxTokenForm(this);
+            using Forms.DropBoxTokenForm dropBoxTokenForm = new Forms.DropBoxTokenForm(this);
             if(dropBoxTokenForm.ShowDialog() == DialogResult.OK)
             {
                 string repToken = dropBoxTokenForm.txtAccessToken.Text;

@@ -154,7 +154,7 @@ namespace Ice.UI.App.DmsStorageTypeEntry
                     UserPwdChanged();
                     break;
                 case "TransferType":
-                    TrasferTypeChanged();
+                    TransferTypeChanged();
                     break;
             }
         }
@@ -200,7 +200,7 @@ namespace Ice.UI.App.DmsStorageTypeEntry
             }
         }
 
-        private void TrasferTypeChanged()
+        private void TransferTypeChanged()
         {
             if(view.HasRow)
             {
@@ -389,7 +389,7 @@ namespace Ice.UI.App.DmsStorageTypeEntry
 
             view.AddRowRule(rowRule7);
 
-            RowRule rowRule8 = new RowRule(null, CheckAuthTypeEnable2, null);
+            RowRule rowRule8 = new RowRule(null, CheckUserPwdEnable, null);
             rowRule8.AddAction(RuleAction.AddControlSettings(this, "DmsStorageType.TempUserPwd", SettingStyle.Disabled));
             view.AddRowRule(rowRule8);
         }
@@ -398,8 +398,8 @@ namespace Ice.UI.App.DmsStorageTypeEntry
         {
             if (view.HasRow)
             {
-                int clientDir = DataRowExtensions.Field<int>(view.dataView[view.Row].Row, "StorageType");
-                switch (clientDir)
+                int storageType = DataRowExtensions.Field<int>(view.dataView[view.Row].Row, "StorageType");
+                switch (storageType)
                 {
                     case 3:
                     case 6:
@@ -435,7 +435,7 @@ namespace Ice.UI.App.DmsStorageTypeEntry
             return true;
         }
 
-        private bool CheckAuthTypeEnable2(RowRuleDelegateArgs args)
+        private bool CheckUserPwdEnable(RowRuleDelegateArgs args)
         {
             if (view.HasRow)
             {
@@ -467,8 +467,8 @@ namespace Ice.UI.App.DmsStorageTypeEntry
         {
             if (view.HasRow)
             {
-                int clientDir = DataRowExtensions.Field<int>(view.dataView[view.Row].Row, "StorageType");
-                switch (clientDir)
+                int storageType = DataRowExtensions.Field<int>(view.dataView[view.Row].Row, "StorageType");
+                switch (storageType)
                 {
                     case 3:
                     case 6:
@@ -524,12 +524,12 @@ namespace Ice.UI.App.DmsStorageTypeEntry
 
         internal int CurrentStorageType(EpiDataView view)
         {
-            int resutl = 0;
+            int result = 0;
             if(view.HasRow)
             {
-                int.TryParse(view.dataView[view.Row]["StorageType"].ToString(), out resutl);
+                int.TryParse(view.dataView[view.Row]["StorageType"].ToString(), out result);
             }
-            return resutl;
+            return result;
         }
 
         /***********************************************************

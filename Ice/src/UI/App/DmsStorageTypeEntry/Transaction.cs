@@ -398,7 +398,7 @@ namespace Ice.UI.App.DmsStorageTypeEntry
         {
             if (view.HasRow)
             {
-                int storageType = DataRowExtensions.Field<int>(view.dataView[view.Row].Row, "StorageType");
+                int storageType = view.dataView[view.Row].Row.Field<int>("StorageType");
                 switch (storageType)
                 {
                     case 3:
@@ -421,7 +421,7 @@ namespace Ice.UI.App.DmsStorageTypeEntry
                     return true;
                 }
 
-                int storageType = DataRowExtensions.Field<int>(view.dataView[view.Row].Row, "StorageType");
+                int storageType = view.dataView[view.Row].Row.Field<int>("StorageType");
                 if (storageType == 3 ||
                     storageType == 2 ||
                     storageType == 6 ||
@@ -467,7 +467,7 @@ namespace Ice.UI.App.DmsStorageTypeEntry
         {
             if (view.HasRow)
             {
-                int storageType = DataRowExtensions.Field<int>(view.dataView[view.Row].Row, "StorageType");
+                int storageType = view.dataView[view.Row].Row.Field<int>("StorageType");
                 switch (storageType)
                 {
                     case 3:
@@ -604,7 +604,7 @@ namespace Ice.UI.App.DmsStorageTypeEntry
 
         private void ValAttachDir(string attachDir)
         {
-            if ((((DmsStorageTypeDataSet.DmsStorageTypeRow)view.dataView[view.Row].Row)).StorageType != 2)
+            if (((DmsStorageTypeDataSet.DmsStorageTypeRow)view.dataView[view.Row].Row).StorageType != 2)
             {
                 return;
             }
